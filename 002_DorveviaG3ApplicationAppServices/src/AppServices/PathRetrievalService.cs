@@ -1,0 +1,375 @@
+using System;
+using System.IO;
+using Dorvevia.G3.Application.AppServices.Interfaces;
+
+namespace Dorvevia.G3.Application.AppServices
+{
+    public class PathRetrievalService : IPathRetrievalService
+    {
+        private const bool UseReleasePaths = true;
+        private readonly bool _useReleasePaths;
+
+        public PathRetrievalService(bool useReleasePaths = UseReleasePaths)
+        {
+            _useReleasePaths = useReleasePaths;
+        }
+
+        /// <summary>
+        /// Path to the location of wheel profiles
+        /// </summary>
+        public virtual string WheelProfileLocation => Path.Combine(ApplicationResourcesPath, "Wheel");
+
+        /// <summary>
+        /// Gets the path to 'My Documents'
+        /// </summary>
+        public virtual string UserDocumentsPath => Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+        /// <summary>
+        /// Gets the path to 'Public Documents'
+        /// </summary>
+        public virtual string SharedDocumentPath => Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments);
+
+        /// <summary>
+        /// Gets the path to the common application data directory
+        /// </summary>
+        public virtual string CommonAppDataPath
+        {
+            get
+            {
+                return _useReleasePaths ? Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) : Path.Combine(G3AppExePath, "ProgramData");
+            }
+        }
+
+        /// <summary>
+        /// Gets the path to the users Local AppData directory
+        /// </summary>
+        public virtual string LocalAppDataPath
+        {
+            get
+            {
+                return _useReleasePaths ? Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) : Path.Combine(G3AppExePath, "LocalAppData");
+            }
+        }
+
+        private static string NonG3ProgramFilesPath => Environment.Is64BitOperatingSystem ? Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) : Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
+
+        /// <summary>
+        /// Gets the location of the users temporary path
+        /// </summary>
+        public virtual string UserTempPath => Path.GetTempPath();
+
+        public virtual string IISExpressPath => Path.Combine(NonG3ProgramFilesPath, "IIS Express");
+
+        public virtual string IISExpressExe => Path.Combine(IISExpressPath, "iisexpress.exe");
+
+        /// <summary>
+        /// Gets the path to the g3.exe directory
+        /// </summary>
+        public virtual string G3AppExePath => AppDomain.CurrentDomain.BaseDirectory;
+
+        public virtual string DatabaseLocation => Path.Combine(G3CommonAppDataPath, @"g3global.sqlite");
+
+        public virtual string SnapshotDatabaseLocation => Path.Combine(G3CommonAppDataPath, @"g3snapshots.sqlite");
+
+        /// <summary>
+        /// Gets the path to the Vsl Builder database
+        /// </summary>
+        public virtual string VslBuilderDatabaseLocation => Path.Combine(SettingsPath, @"VslBuilder.db");
+
+        /// <summary>
+        /// Gets the path to the Universal Faults connection file
+        /// </summary>
+        public virtual string UniversalFaultsConnectionFileLocation => Path.Combine(G3CommonAppDataPath, "Local.Faults.econfig");
+
+        /// <summary>
+        /// Gets the path to the App Guardian log file
+        /// </summary>
+        public virtual string AppGuardianPath => Path.Combine(G3LocalAppDataPath, "AppGuardian.log");
+
+        /// <summary>
+        /// Gets the path to the Application Insight file
+        /// </summary>
+        public virtual string AppInsightsPath => Path.Combine(UserTempPath, "RuqsJXjA9iwM68xVhFq5w6tS0NtrPMiH.txt");
+
+        /// <summary>
+        /// Gets the path to the "Columns.Settings" file that keeps track of what columns the user has chosen to be visible or hidden in the System Information area
+        /// </summary>
+        public virtual string ColumnsSettingsFile => Path.Combine(G3LocalAppDataPath, "Columns.settings");
+
+        /// <summary>
+        /// Gets the path to the Dorvevia Marine website shortcut
+        /// </summary>
+        public virtual string G3WebsiteUrlFile => Path.Combine(ResourcesPath, "CDS G3 Website.url");
+
+        /// <summary>
+        /// Gets the path to the CDS G3 "Remote Support" shortcut
+        /// </summary>
+        public virtual string RemoteSupportUrlFile => Path.Combine(ResourcesPath, "Remote Support.url");
+
+        /// <summary>
+        /// Gets the path to the G3 Help File
+        /// </summary>
+        public virtual string HelpFile => Path.Combine(ResourcesPath, "CDS G3 User Manual.pdf");
+
+        /// <summary>
+        /// Gets the path to the Softboot Manifest File i.e. ApplicationResources\PKG\Softboot\SoftbootManifest.xml
+        /// Supports secure file deployment in which the xml file is converted to a .bin file.
+        /// </summary>
+        public virtual string SoftBootManifestFile
+        {
+            get
+            {
+                var searchPath = Path.Combine(ReflashPackagePath, "Softboot");
+                return GetLeastSecureFileFrom(searchPath, "SoftbootManifest.xml", "SoftbootManifest.bin");
+            }
+        }
+
+        /// <summary>
+        /// Gets the path to the LiveData categories file, may be in Categories.xml or Categories.cat
+        /// </summary>
+        public virtual string LiveDataCategoryFile
+        {
+            get
+            {
+                return FindLiveDataCategoryFile();
+            }
+        }
+
+        private string FindLiveDataCategoryFile()
+        {
+            var xmlPath = Path.Combine(ExtCategoryPath, "categories.xml");
+            if (!File.Exists(xmlPath))
+            {
+                xmlPath = Path.Combine(ExtCategoryPath, "categories.cat");
+            }
+            return xmlPath;
+        }
+
+        /// <summary>
+        /// Gets the path to the Machine DLL file
+        /// </summary>
+        public virtual string MachineFingerPrintFile => Path.Combine(SettingsPath, @"Dorvevia.G3.Machine.dll");
+
+        /// <summary>
+        /// Gets the path to the Dorvevia.G3.License.dll
+        /// </summary>
+        public virtual string LicenseFile => Path.Combine(SettingsPath, @"Dorvevia.G3.License.dll");
+
+        /// <summary>
+        /// Gets the path to the Application settings "Dorvevia.ApplicationSettings.xml"
+        /// </summary>
+        public virtual string ApplicationSettingsFile => Path.Combine(SettingsPath, "Dorvevia.ApplicationSettings.xml");
+
+        /// <summary>
+        /// Gets the path to the session history stylesheet "FlashSession.xslt"
+        /// </summary>
+        public virtual string ReflashSessionHistoryStylesheetFile => Path.Combine(ReportsPath, "FlashSession.xslt");
+
+        /// <summary>
+        /// Gets the path to the reflash event log stylesheet "FlashEvent.xslt"
+        /// </summary>
+        public virtual string ReflashEventLogStylesheetFile => Path.Combine(ReportsPath, "FlashEvent.xslt");
+
+        public virtual string ServerConfigurationFile => Path.Combine(G3CommonAppDataPath, "Dorvevia.G3.Dorvevia.dll");
+
+        /// <summary>
+        /// Gets the path of the App Resource version file. This file holds
+        /// the version number of the currently installed App Resources package on the user's machine.
+        /// </summary>
+        public virtual string G3AppResourceVersionFile => Path.Combine(ApplicationResourcesPath, "AppResource.ver");
+
+        public virtual string AppInsightsKeyFile => Path.Combine(ApplicationResourcesPath, "AppInsights.key");
+
+        /// <summary>
+        /// Gets the path of where the Literature Viewer binary is copied to and safely executed
+        /// </summary>
+        public virtual string LiteratureViewerPath => Path.Combine(G3CommonAppDataPath, "Literature Viewer");
+
+        public virtual string G3TempAppResourceDownloadPath => Path.Combine(UpdatePath, "Temp", "G3AppResources");
+
+        public virtual string LiteratureTempDownloadPath => Path.Combine(UserTempPath, @"Literature");
+
+        public virtual string G3TempDownloadPath => Path.Combine(UserTempPath, @"G3Updates");
+
+        /// <summary>
+        /// The path to the current ApplicationResources/Reports
+        /// </summary>
+        public virtual string ReportsPath => Path.Combine(ApplicationResourcesPath, "Reports");
+
+        /// <summary>
+        /// The path where settings files are kept, i.e. the common application data path
+        /// </summary>
+        protected virtual string SettingsPath => G3CommonAppDataPath;
+
+        #region RELATIVE
+
+        public virtual string ResourcesPath => Path.Combine(G3AppExePath, "Resources");
+
+        public virtual string ReflashPackagePath => Path.Combine(ApplicationResourcesPath, "PKG");
+
+        #endregion RELATIVE
+        #region SHARED
+
+        public virtual string VesselPersonalityMasterPath => Path.Combine(ReflashPackagePath, "VPM");
+
+        /// <summary>
+        /// Gets the path to the users Shared Documents folder/Dorvevia Marine/CDS G3/
+        /// </summary>
+        public virtual string SharedG3DocumentPath => Path.Combine(SharedDocumentPath, "Dorvevia Marine\\CDS G3\\");
+
+        /// <summary>
+        /// Gets the path to users Local AppData directory/Dorvevia Marine/CDS G3/
+        /// </summary>
+        public virtual string G3LocalAppDataPath
+        {
+            get
+            {
+                return _useReleasePaths ? Path.Combine(LocalAppDataPath, "Dorvevia Marine\\CDS G3\\") : LocalAppDataPath;
+            }
+        }
+
+        /// <summary>
+        /// Gets the path to the common application data directory/Dorvevia Marine/CDS G3/
+        /// </summary>
+        public virtual string G3CommonAppDataPath
+        {
+            get
+            {
+                return _useReleasePaths ? Path.Combine(CommonAppDataPath, "Dorvevia Marine\\CDS G3\\") : CommonAppDataPath;
+            }
+        }
+
+        /// <summary>
+        /// The path to the current ApplicationResources/PKG/IMG
+        /// </summary>
+        public string ReflashImagePath => Path.Combine(ReflashPackagePath, "IMG");
+
+        /// <summary>
+        /// The path to the current ApplicationResources/PKG/ESR
+        /// </summary>
+        public string ReflashESRPath => Path.Combine(ReflashPackagePath, "ESR");
+
+        /// <summary>
+        /// The path to the current ApplicationResources/PKG/Softboot
+        /// </summary>
+        public string ReflashSoftbootPath => Path.Combine(ReflashPackagePath, "Softboot");
+
+        public string ApplicationResourcesPath => Path.Combine(G3CommonAppDataPath, "ApplicationResources");
+
+        public virtual string EbomPath => Path.Combine(ApplicationResourcesPath, "EBM");
+
+        public string ExtPath => Path.Combine(EbomPath, "EXT");
+
+        public string MvmPath => Path.Combine(ApplicationResourcesPath, "MVM");
+
+        /// <summary>
+        /// The path to the current Customer MVM folder...ApplicationResources/MVM/Custom
+        /// </summary>
+        public string MvmCustomPath => Path.Combine(MvmPath, "Custom");
+
+        /// <summary>
+        /// Get the path to the current STV resource path
+        /// </summary>
+        public string StvPath => Path.Combine(EbomPath, "STV");
+
+        /// <summary>
+        /// The path to the current Customer STV folder i.e. ApplicationResources\EBM\STV\Custom
+        /// </summary>
+        public string StvCustomPath => Path.Combine(StvPath, "Custom");
+
+        /// <summary>
+        /// Gets the path to the users EBM generics folder i.e. ApplicationResources\EBM\Generics
+        /// </summary>
+        public string GenericsPath => Path.Combine(EbomPath, "Generics");
+
+        private string ExtCategoryPath => Path.Combine(ExtPath, "CAT");
+
+        /// <summary>
+        /// {App Data Path}\CDS G3\Updates
+        /// </summary>
+        public virtual string UpdatePath => Path.Combine(G3CommonAppDataPath, "Updates");
+
+        /// <summary>
+        /// {App Data Path}\CDS G3\Updates\ApplicationResources
+        /// </summary>
+        public virtual string AppResourceUpdatePath => Path.Combine(UpdatePath, "ApplicationResources");
+
+        public virtual string DefaultVesselPersonalityPath => Path.Combine(SharedG3DocumentPath, "Vessel Personalities");
+
+        private string DefaultReflashDocumentsPath => Path.Combine(SharedG3DocumentPath, "Reflash");
+
+        public virtual string DefaultReflashEEPROMBackupPath => Path.Combine(DefaultReflashDocumentsPath, "EEPROM Backups");
+
+        public virtual string DefaultReflashSummariesPath => Path.Combine(DefaultReflashDocumentsPath, "Summaries");
+
+        public string DefaultDataRecordPath => Path.Combine(SharedG3DocumentPath, "Data Recording");
+
+        public string DefaultDataExportPath => Path.Combine(DefaultDataRecordPath, "Exports");
+
+        public string DefaultScreenshotPath => Path.Combine(SharedG3DocumentPath, "ScreenShots");
+
+        public string SpecialResourcesPath => Path.Combine(ApplicationResourcesPath, "Special");
+
+        public virtual string GetPrintScreenFilename(string path, string extension, string personality)
+        {
+            return Path.Combine(path, personality + GetFileNameDateSuffix() + extension);
+        }
+
+        /// <summary>
+        /// Generates a printscreen name associated with a date time structure
+        ///   i.e. ddMMMyyyy_HHmm_ss
+        ///   i.e. 10Sep2018_1132_30
+        /// </summary>
+        /// <returns>The print screen name</returns>
+        public virtual string GetFileNameDateSuffix()
+        {
+            return $"{DateTime.Now.ToString("ddMMMyyyy")}_{DateTime.Now.ToString("HHmm_ss")}";
+        }
+
+        public virtual string CleanFileName(string fileName)
+        {
+            var dirtyFileName = "";
+            if (!string.IsNullOrEmpty(fileName))
+            {
+                dirtyFileName = (fileName).Replace('\\', '-').Replace('/', '-').Replace("..", "  ");
+                dirtyFileName += "_";
+            }
+            return dirtyFileName;
+        }
+
+        public virtual string GetCommonAppDataFilePath(string fileName)
+        {
+            return Path.Combine(G3CommonAppDataPath, fileName);
+        }
+
+        public virtual string CreateTemporaryFolderInPath(string destinationPath)
+        {
+            var appTempPath = Path.Combine(destinationPath, "Temp");
+
+            if (!Directory.Exists(appTempPath))
+            {
+                Directory.CreateDirectory(appTempPath);
+            }
+            return appTempPath;
+        }
+
+        public virtual string GetHostFromURI(string uri)
+        {
+            string file = Path.GetFileName(uri);
+            string host = uri.Substring(7);
+            if(file != null)
+            {
+                host = host.Substring(0, host.Length - file.Length);
+            }
+            return host;
+        }
+        public virtual string GetLeastSecureFileFrom(string basePath, string leastSecureFile, string mostSecureFile)
+        {
+            var leastSecurePath = Path.Combine(basePath, leastSecureFile);
+            if (!File.Exists(leastSecurePath)) leastSecurePath = Path.Combine(basePath, mostSecureFile);
+            return leastSecurePath;
+        }
+
+        #endregion RELATIVE
+    }
+}

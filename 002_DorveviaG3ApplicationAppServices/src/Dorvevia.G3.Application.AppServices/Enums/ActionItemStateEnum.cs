@@ -1,0 +1,11 @@
+namespace Dorvevia.G3.Application.AppServices.Enums
+{
+    public enum ActionItemStateEnum
+    {
+        Update,
+        Retry,
+        Paused,
+        Resume,
+        Restart
+    }
+}

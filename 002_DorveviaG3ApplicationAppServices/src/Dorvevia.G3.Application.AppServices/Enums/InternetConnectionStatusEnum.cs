@@ -1,0 +1,9 @@
+namespace Dorvevia.G3.Application.AppServices.Enums
+{
+    public enum InternetConnectionStatusEnum
+    {
+        DorveviaServerOnline,
+
+        DorveviaServerOffline
+    }
+}

@@ -1,0 +1,25 @@
+namespace Dorvevia.G3.Application.AppServices.Enums
+{
+
+
+
+    public enum ReflashProgressStep
+    {
+        Start,
+
+        ReplicatedStart,
+
+        Read,
+
+        Reflash,
+
+        Config,
+
+        Write,
+
+        Complete,
+    }
+
+
+
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Dorvevia.G3.Application.AppServices.Interfaces
+{
+    public interface IFeaturePluginFactory
+    {
+
+        System.Lazy<TService> ResolveLazyPluginFeature<TService>();
+
+    }
+}

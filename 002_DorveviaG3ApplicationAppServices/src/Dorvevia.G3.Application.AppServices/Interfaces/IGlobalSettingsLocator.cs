@@ -1,0 +1,7 @@
+namespace Dorvevia.G3.Application.AppServices.Interfaces
+{
+    public interface IGlobalSettingsLocator
+    {
+        TGlobalSettings Resolve<TGlobalSettings>();
+    }
+}

@@ -1,0 +1,6 @@
+using Microsoft.Practices.Prism.PubSubEvents;
+
+namespace Dorvevia.G3.Application.AppServices.PubSubEventArgs
+{
+    public class LicenseUpdateNotificationEvent : PubSubEvent<bool> { }
+}

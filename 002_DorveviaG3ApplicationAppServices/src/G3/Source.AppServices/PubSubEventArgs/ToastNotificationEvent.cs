@@ -1,0 +1,10 @@
+using Dorvevia.G3.Application.AppServices.Messaging;
+using Microsoft.Practices.Prism.PubSubEvents;
+
+namespace Dorvevia.G3.Application.AppServices.PubSubEventArgs
+{
+    public class ToastNotificationEvent : PubSubEvent<ToastNotificationState>
+    {
+
+    }
+}

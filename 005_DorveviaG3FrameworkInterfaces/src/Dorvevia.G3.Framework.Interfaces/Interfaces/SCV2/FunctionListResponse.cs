@@ -1,0 +1,6 @@
+namespace Dorvevia.G3.Framework.Interfaces.SCV2
+{
+    public class FunctionListResponse : BasicResponse
+    {
+    }
+}
