@@ -249,7 +249,7 @@ namespace Dorvevia.G3.Framework.Interfaces
             byte[] tmp = new byte[3];
 
             CopyBytes(bInBytes, nStartAddress, tmp, 0, 3, eEndian);
-            return (tmp[2] << 16) + (tmp[1] << 8) + (tmp[0]);
+            return ((tmp[2] << 24) + (tmp[1] << 16) + (tmp[0] << 8)) >> 8;
         }
 
         public static Int32 ConvertToInt32(byte[] bInBytes,

@@ -76,6 +76,7 @@ public class  MachineHardware
 
     private ManagementObject GetWindowsInstallDisk()
     {
+        if (string.IsNullOrEmpty(Environment.SystemDirectory)) return null;
         // what drive is windows installed on
         string driveRoot = Path.GetPathRoot(Environment.SystemDirectory).TrimEnd('\\');
         // which physical drive is it on

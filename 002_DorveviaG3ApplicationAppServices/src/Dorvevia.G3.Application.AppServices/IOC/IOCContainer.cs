@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using Dorvevia.G3.Application.AppServices.IOC.Interfaces;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
 using Unity.Extensions;
 
 namespace Dorvevia.G3.Application.AppServices.IOC

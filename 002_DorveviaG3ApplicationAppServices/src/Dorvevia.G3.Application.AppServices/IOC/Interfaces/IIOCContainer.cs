@@ -1,5 +1,6 @@
 using System;
-using Microsoft.Practices.Unity;
+using Unity.Injection;
+using Unity.Lifetime;
 
 namespace Dorvevia.G3.Application.AppServices.IOC.Interfaces
 {

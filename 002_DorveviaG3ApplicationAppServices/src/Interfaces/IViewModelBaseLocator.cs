@@ -1,0 +1,6 @@
+namespace Dorvevia.G3.Application.AppServices.Interfaces
+{
+    public interface IViewModelBaseLocator
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dorvevia.G3.Framework.Interfaces.Personality
+{
+    public interface IPersonalityService
+    {
+    }
+}

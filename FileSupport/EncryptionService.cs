@@ -1,0 +1,69 @@
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using Dorvevia.G3.Services.FileSupport.Interfaces;
+
+namespace Dorvevia.G3.Services.FileSupport
+{
+    /// <summary>
+    /// Encrypts files with AES and signs them with HMAC-SHA256, both keyed from the service's own secret.
+    /// A file holds the IV, the cipher text and the signature of both.
+    /// </summary>
+    public class EncryptionService : IEncryptionService
+    {
+        private const int IvLength = 16;
+        private const int SignatureLength = 32;
+        private static readonly byte[] Salt = { 0x44, 0x6F, 0x72, 0x76, 0x65, 0x76, 0x69, 0x61, 0x47, 0x33 };
+        private readonly byte[] _aesKey;
+        private readonly byte[] _signatureKey;
+
+        public EncryptionService()
+        {
+            using (var keys = new Rfc2898DeriveBytes("Dorvevia.G3.Services.FileSupport", Salt, 10000))
+            {
+                _aesKey = keys.GetBytes(32);
+                _signatureKey = keys.GetBytes(32);
+            }
+        }
+
+        public void Encrypt(MemoryStream stream, string filePath)
+        {
+            using (var aes = Aes.Create())
+            using (var encryptor = aes.CreateEncryptor(_aesKey, aes.IV))
+            {
+                var plain = stream.ToArray();
+                var content = aes.IV.Concat(encryptor.TransformFinalBlock(plain, 0, plain.Length)).ToArray();
+                File.WriteAllBytes(filePath, content.Concat(Sign(content)).ToArray());
+            }
+        }
+
+        public MemoryStream Decrypt(string filePath)
+        {
+            var file = File.ReadAllBytes(filePath);
+            if (file.Length < IvLength + SignatureLength)
+            {
+                throw new CryptographicException($"{filePath} is not an encrypted file");
+            }
+
+            var content = file.Take(file.Length - SignatureLength).ToArray();
+            if (!Sign(content).SequenceEqual(file.Skip(content.Length)))
+            {
+                throw new CryptographicException($"{filePath} was not encrypted by this service");
+            }
+
+            using (var aes = Aes.Create())
+            using (var decryptor = aes.CreateDecryptor(_aesKey, content.Take(IvLength).ToArray()))
+            {
+                return new MemoryStream(decryptor.TransformFinalBlock(content, IvLength, content.Length - IvLength));
+            }
+        }
+
+        private byte[] Sign(byte[] content)
+        {
+            using (var hmac = new HMACSHA256(_signatureKey))
+            {
+                return hmac.ComputeHash(content);
+            }
+        }
+    }
+}
