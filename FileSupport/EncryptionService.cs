@@ -14,15 +14,15 @@ namespace Dorvevia.G3.Services.FileSupport
         private const int IvLength = 16;
         private const int SignatureLength = 32;
         private static readonly byte[] Salt = { 0x44, 0x6F, 0x72, 0x76, 0x65, 0x76, 0x69, 0x61, 0x47, 0x33 };
-        private readonly byte[] _aesKey;
-        private readonly byte[] _signatureKey;
+        private static readonly byte[] Keys = DeriveKeys();
+        private readonly byte[] _aesKey = Keys.Take(32).ToArray();
+        private readonly byte[] _signatureKey = Keys.Skip(32).ToArray();
 
-        public EncryptionService()
+        private static byte[] DeriveKeys()
         {
             using (var keys = new Rfc2898DeriveBytes("Dorvevia.G3.Services.FileSupport", Salt, 10000))
             {
-                _aesKey = keys.GetBytes(32);
-                _signatureKey = keys.GetBytes(32);
+                return keys.GetBytes(64);
             }
         }
 
