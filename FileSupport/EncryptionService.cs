@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
@@ -6,24 +7,34 @@ using Dorvevia.G3.Services.FileSupport.Interfaces;
 namespace Dorvevia.G3.Services.FileSupport
 {
     /// <summary>
-    /// Encrypts files with AES and signs them with HMAC-SHA256, both keyed from the service's own secret.
-    /// A file holds the IV, the cipher text and the signature of both.
+    /// Encrypts files with AES and signs them with HMAC-SHA256, both keyed from random keys made on first use
+    /// and kept in KeyFile, protected for the current user (DPAPI). A file holds the IV, the cipher text and the signature of both.
     /// </summary>
     public class EncryptionService : IEncryptionService
     {
         private const int IvLength = 16;
         private const int SignatureLength = 32;
         private static readonly byte[] Salt = { 0x44, 0x6F, 0x72, 0x76, 0x65, 0x76, 0x69, 0x61, 0x47, 0x33 };
+        private static readonly string KeyFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Dorvevia Marine\\CDS G3\\", "FileSupport.key");
         private static readonly byte[] Keys = DeriveKeys();
         private readonly byte[] _aesKey = Keys.Take(32).ToArray();
         private readonly byte[] _signatureKey = Keys.Skip(32).ToArray();
 
         private static byte[] DeriveKeys()
         {
-            using (var keys = new Rfc2898DeriveBytes("Dorvevia.G3.Services.FileSupport", Salt, 10000))
+            if (File.Exists(KeyFile))
             {
-                return keys.GetBytes(64);
+                return ProtectedData.Unprotect(File.ReadAllBytes(KeyFile), Salt, DataProtectionScope.CurrentUser);
             }
+
+            var keys = new byte[64];
+            using (var random = RandomNumberGenerator.Create())
+            {
+                random.GetBytes(keys);
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(KeyFile));
+            File.WriteAllBytes(KeyFile, ProtectedData.Protect(keys, Salt, DataProtectionScope.CurrentUser));
+            return keys;
         }
 
         public void Encrypt(MemoryStream stream, string filePath)

@@ -62,6 +62,8 @@ namespace Dorvevia.G3.Tests
             Assert.Equal("a-b-c  d_", paths.CleanFileName(@"a/b\c..d"));
             Assert.Equal("", paths.CleanFileName(null));
             Assert.Equal("updates.example.com/g3/", paths.GetHostFromURI("http://updates.example.com/g3/setup.exe"));
+            Assert.Equal("updates.example.com/g3/", paths.GetHostFromURI("https://updates.example.com/g3/setup.exe"));
+            Assert.Equal("g3/", paths.GetHostFromURI("g3/a"));
             Assert.Matches(@"Boat\d{2}[A-Za-z]{3}\d{4}_\d{4}_\d{2}\.png$", paths.GetPrintScreenFilename(paths.DefaultScreenshotPath, ".png", "Boat"));
             var temp = paths.CreateTemporaryFolderInPath(paths.CommonAppDataPath);
             Assert.Equal(Path.Combine(paths.CommonAppDataPath, "Temp"), temp);

@@ -115,16 +115,19 @@ namespace Dorvevia.G3.Tests
         [Fact]
         public void Text_IsAssembledAcrossPages_UpToItsNul_AndCopied()
         {
-            var text = new TextResponse { MessageSize = 12 };
+            var text = new TextResponse { MessageSize = 12, TextType = (E_TEXT_TYPE)2 };
 
             Assert.True(text.AddBytes(new byte[] { 9, (byte)'V', (byte)'8' }, 1));
             Assert.False(text.TextValid);
+            var partial = text.Copy();
             Assert.True(text.AddBytes(new byte[] { (byte)'!', 0, 0x55 }, 0));
             Assert.Equal(("V8!", true), (text.Text, text.TextValid));
+            Assert.True(partial.AddBytes(new byte[] { (byte)'!', 0, 0x55 }, 0));
+            Assert.Equal(("V8!", (E_TEXT_TYPE)2, true), (partial.Text, partial.TextType, partial.AllBytesRecieved));
 
             var copy = text.Copy();
             Assert.NotSame(text, copy);
-            Assert.Equal((text.Text, text.TextValid, text.MessageSize, text.Status, text.StatusMessage), (copy.Text, copy.TextValid, copy.MessageSize, copy.Status, copy.StatusMessage));
+            Assert.Equal((text.Text, text.TextValid, text.MessageSize, text.Status, text.StatusMessage, text.AllBytesRecieved), (copy.Text, copy.TextValid, copy.MessageSize, copy.Status, copy.StatusMessage, copy.AllBytesRecieved));
         }
 
         [Fact]
@@ -138,11 +141,13 @@ namespace Dorvevia.G3.Tests
         }
 
         [Fact]
-        public void FunctionParameterBytes_CopySixBytes()
+        public void FunctionParameterBytes_HoldTheParameterValue()
         {
-            var function = new FunctionResponse { ParameterBytes = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 } };
+            var function = new FunctionResponse { ParameterBytes = new byte[] { 1, 2, 3, 0x12, 0x34, 0x56, 0x78, 8 } };
+            var parameter = new ParameterResponse { ParameterType = ParameterResponse.E_PARAMETER_TYPE.E_UINT32, Data = function.ParameterBytes };
 
-            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 0, 0 }, function.ParameterBytes);
+            Assert.Equal(0x12345678.ToString(), parameter.Value);
+            Assert.NotEqual(Framework.Interfaces.Personality.E_MAPPEDLEVERS.Cruise, Framework.Interfaces.Personality.E_MAPPEDLEVERS.Invalid);
         }
 
         [Fact]

@@ -36,6 +36,10 @@ namespace Dorvevia.G3.Tests
             Assert.Equal(new[] { "port closed", "port closed" }, lines[1].Skip(6).Take(2));
             Assert.Equal(new[] { "no engine", "no engine" }, lines[2].Skip(6));
             Assert.Equal(new[] { "Dashboard" }, lines[3].Skip(6));
+
+            Telemetry.TrackException("port | closed\r\n  at line 2");
+            var record = File.ReadAllLines(_file).Last().Split('|').Skip(6).Select(Uri.UnescapeDataString);
+            Assert.Equal(new[] { "port | closed\r\n  at line 2", "port | closed\r\n  at line 2" }, record);
         }
 
         [Fact]

@@ -249,6 +249,12 @@ namespace Dorvevia.G3.Services.AppInsights
         }
 
         static string _seperationCharacter = "|";
+
+        /// Percent-encodes what would end a record's line or field, so that the saved line reads back as it was written
+        private static string Escape(string value)
+        {
+            return value?.Replace("%", "%25").Replace(_seperationCharacter, "%7C").Replace("\r", "%0D").Replace("\n", "%0A");
+        }
         
         private static void LogTelemetryToFile(string message, string TelemetryType, IDictionary<string, string> properties)
         {
@@ -258,7 +264,7 @@ namespace Dorvevia.G3.Services.AppInsights
                 string Session = _telemetry.Context.Session.Id;
                 string versionName = _telemetry.Context.Component.Version;
                 string timeStamp = DateTime.Now.ToString("yyyy-MM-ddTh:mm:ss tt");
-                string trackMessage = timeStamp  + _seperationCharacter + user + _seperationCharacter + _VersionName + _seperationCharacter + Session + _seperationCharacter + versionName + _seperationCharacter + TelemetryType + _seperationCharacter + message;
+                string trackMessage = timeStamp  + _seperationCharacter + user + _seperationCharacter + _VersionName + _seperationCharacter + Session + _seperationCharacter + versionName + _seperationCharacter + TelemetryType + _seperationCharacter + Escape(message);
                 if (properties != null)
                 {
                     if (properties.ContainsKey("TimeStamp"))
@@ -266,32 +272,32 @@ namespace Dorvevia.G3.Services.AppInsights
                         timeStamp = properties["TimeStamp"];
                     }
 
-                    trackMessage = timeStamp +  _seperationCharacter +  user  + _seperationCharacter + _VersionName + _seperationCharacter + Session + _seperationCharacter + versionName + _seperationCharacter + TelemetryType + _seperationCharacter + message;
+                    trackMessage = timeStamp +  _seperationCharacter +  user  + _seperationCharacter + _VersionName + _seperationCharacter + Session + _seperationCharacter + versionName + _seperationCharacter + TelemetryType + _seperationCharacter + Escape(message);
 
 
 
                     if (properties.ContainsKey("ErrorMessage"))
                     {
-                        trackMessage += _seperationCharacter + properties["ErrorMessage"];
+                        trackMessage += _seperationCharacter + Escape(properties["ErrorMessage"]);
                         if (properties.ContainsKey("StackTrace"))
                         {
-                            trackMessage += _seperationCharacter + properties["StackTrace"];
+                            trackMessage += _seperationCharacter + Escape(properties["StackTrace"]);
                         }
                     }
                     
                     if (properties.ContainsKey("EBOM"))
                     {
-                        trackMessage += _seperationCharacter + properties["EBOM"];
+                        trackMessage += _seperationCharacter + Escape(properties["EBOM"]);
                         
                     }
                     if (properties.ContainsKey("ActiveTest"))
                     {
-                        trackMessage += _seperationCharacter + properties["ActiveTest"];
+                        trackMessage += _seperationCharacter + Escape(properties["ActiveTest"]);
 
                     }
                     if (properties.ContainsKey("VSL"))
                     {
-                        trackMessage += _seperationCharacter + properties["VSL"];
+                        trackMessage += _seperationCharacter + Escape(properties["VSL"]);
 
                     }
 
@@ -333,7 +339,7 @@ namespace Dorvevia.G3.Services.AppInsights
                         {
                             try
                             {
-                                var values = line.Split('|');
+                                var values = Array.ConvertAll(line.Split('|'), Uri.UnescapeDataString);
                                 string timeStamp = values[0];
                                 _telemetry.Context.User.Id = values[1];
                                 _telemetry.Context.Session.Id = values[3];

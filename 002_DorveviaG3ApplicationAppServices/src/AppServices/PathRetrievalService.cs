@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Dorvevia.G3.Application.AppServices.Interfaces;
 
 namespace Dorvevia.G3.Application.AppServices
@@ -356,7 +357,7 @@ namespace Dorvevia.G3.Application.AppServices
         public virtual string GetHostFromURI(string uri)
         {
             string file = Path.GetFileName(uri);
-            string host = uri.Substring(7);
+            string host = uri.Split(new[] { "://" }, 2, StringSplitOptions.None).Last();
             if(file != null)
             {
                 host = host.Substring(0, host.Length - file.Length);

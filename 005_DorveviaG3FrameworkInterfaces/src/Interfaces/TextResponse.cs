@@ -44,6 +44,10 @@ namespace Dorvevia.G3.Framework.Interfaces.SCV2
             resp.TextValid = this.TextValid;
             resp.Status = this.Status;
             resp.StatusMessage = this.StatusMessage;
+            resp.TextType = this.TextType;
+            resp.m_uiLastPosition = this.m_uiLastPosition;
+            resp.LastPageProcessed = this.LastPageProcessed;
+            resp.AllBytesRecieved = this.AllBytesRecieved;
 
             return resp;
         }

@@ -135,7 +135,7 @@ namespace Dorvevia.G3.Framework.Interfaces.SCV2
             }
             set
             {
-                Array.Copy(value, 0, m_ParameterBytes, 0, 6);
+                Array.Copy(value, 0, m_ParameterBytes, 0, 7);
             }
         }
         public ParameterResponse Parameter

@@ -55,7 +55,7 @@ namespace Dorvevia.G3.Framework.Interfaces.Personality
         Console2013,
         Console2013Binacle,
         Cruise,
-        Invalid = 11
+        Invalid = 12
     };
 
     public interface ICalibrationParameterInfo
