@@ -16,11 +16,11 @@ namespace Dorvevia.G3.Services.FileSupport
         private const int SignatureLength = 32;
         private static readonly byte[] Salt = { 0x44, 0x6F, 0x72, 0x76, 0x65, 0x76, 0x69, 0x61, 0x47, 0x33 };
         private static readonly string KeyFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Dorvevia Marine\\CDS G3\\", "FileSupport.key");
-        private static readonly byte[] Keys = DeriveKeys();
+        private static readonly byte[] Keys = LoadOrCreateKeys();
         private readonly byte[] _aesKey = Keys.Take(32).ToArray();
         private readonly byte[] _signatureKey = Keys.Skip(32).ToArray();
 
-        private static byte[] DeriveKeys()
+        private static byte[] LoadOrCreateKeys()
         {
             if (File.Exists(KeyFile))
             {
