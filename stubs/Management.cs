@@ -1,5 +1,5 @@
 // Stand-in for WMI (System.Management), which Mono does not implement: only the members that
-// 001_Machine calls. Instances come from an inventory, a JSON file (class name to a list of
+// Services/Machine calls. Instances come from an inventory, a JSON file (class name to a list of
 // instances, each property name to a value) read on every query from the file that the
 // environment variable WMI_INVENTORY names, else from wmi.json beside the assemblies.
 using System;

@@ -1,5 +1,4 @@
 using System;
-// ReSharper disable once CheckNamespace
 namespace Dorvevia.G3.Framework.Interfaces
 {
     public class ProgressUIEventArgs : EventArgs
