@@ -329,13 +329,13 @@ namespace Dorvevia.G3.Application.AppServices
 
         public virtual string CleanFileName(string fileName)
         {
-            var dirtyFileName = "";
+            var cleanFileName = "";
             if (!string.IsNullOrEmpty(fileName))
             {
-                dirtyFileName = (fileName).Replace('\\', '-').Replace('/', '-').Replace("..", "  ");
-                dirtyFileName += "_";
+                cleanFileName = (fileName).Replace('\\', '-').Replace('/', '-').Replace("..", "  ");
+                cleanFileName += "_";
             }
-            return dirtyFileName;
+            return cleanFileName;
         }
 
         public virtual string GetCommonAppDataFilePath(string fileName)
@@ -371,6 +371,6 @@ namespace Dorvevia.G3.Application.AppServices
             return leastSecurePath;
         }
 
-        #endregion RELATIVE
+        #endregion SHARED
     }
 }

@@ -148,11 +148,11 @@ namespace Dorvevia.G3.Services.AppInsights
                 {
 
 
-                    var exTelemtery = new ExceptionTelemetry(ex);
+                    var exceptionTelemetry = new ExceptionTelemetry(ex);
                     if (CheckForInternet())
                     {
                         SendSavedTrackData();
-                        _telemetry.TrackException(exTelemtery);
+                        _telemetry.TrackException(exceptionTelemetry);
                         Flush();
                     }
                     else
@@ -350,7 +350,7 @@ namespace Dorvevia.G3.Services.AppInsights
                                 string EBOM = null;
                                 string StackTrace = null;
                                 string ErrorMessage = null;
-                                string at = null;
+                                string activeTest = null;
                                 string vslBuilder = null;
 
 
@@ -369,15 +369,15 @@ namespace Dorvevia.G3.Services.AppInsights
 
                                 if (Message.Equals("ActiveTest STARTED") && values.Length >= 8)
                                 {
-                                    at = values[7];
+                                    activeTest = values[7];
                                 }
                                 if (Message.Equals("ActiveTest CANCELED") && values.Length >= 8)
                                 {
-                                    at = values[7];
+                                    activeTest = values[7];
                                 }
                                 if (Message.Equals("ActiveTest FINISHED") && values.Length >= 8)
                                 {
-                                    at = values[7];
+                                    activeTest = values[7];
                                 }
                                 if (Message.Equals("VSLBuilder STARTED") && values.Length >= 8)
                                 {
@@ -401,9 +401,9 @@ namespace Dorvevia.G3.Services.AppInsights
                                         {
                                             props.Add("EBOM", EBOM);
                                         }
-                                        if (at != null)
+                                        if (activeTest != null)
                                         {
-                                            props.Add("ActiveTest", at);
+                                            props.Add("ActiveTest", activeTest);
                                         }
                                         if (vslBuilder != null)
                                         {

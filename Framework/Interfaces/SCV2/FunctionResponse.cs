@@ -12,7 +12,7 @@ namespace Dorvevia.G3.Framework.Interfaces.SCV2
         private bool m_bStatusTextAvailable;
         private bool m_bParameterValid;
         private ushort m_uiStatusTextIndex;
-        private TextResponse m_TextTesponse;
+        private TextResponse m_TextResponse;
         private ushort m_uiParameterIndex;
         private ParameterResponse m_Parameter;
         private byte[] m_ParameterBytes = new byte[8];
@@ -107,11 +107,11 @@ namespace Dorvevia.G3.Framework.Interfaces.SCV2
         {
             get
             {
-                return m_TextTesponse;
+                return m_TextResponse;
             }
             set
             {
-                m_TextTesponse = value;
+                m_TextResponse = value;
             }
         }
 

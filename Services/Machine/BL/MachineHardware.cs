@@ -80,18 +80,18 @@ public class  MachineHardware
         // what drive is windows installed on
         string driveRoot = Path.GetPathRoot(Environment.SystemDirectory).TrimEnd('\\');
         // which physical drive is it on
-        string query1 = $"ASSOCIATORS OF {{Win32_LogicalDisk.DeviceID='{driveRoot}'}} WHERE ResultClass=Win32_DiskPartition";
-        using (var searcher1 = new ManagementObjectSearcher(query1))
+        string partitionQuery = $"ASSOCIATORS OF {{Win32_LogicalDisk.DeviceID='{driveRoot}'}} WHERE ResultClass=Win32_DiskPartition";
+        using (var partitionSearcher = new ManagementObjectSearcher(partitionQuery))
         {
-            foreach (ManagementObject mo in searcher1.Get())
+            foreach (ManagementObject mo in partitionSearcher.Get())
             {
                 var deviceId = mo["DeviceID"]?.ToString();
 
                 // Get details about the disk drive
-                string query2 = $"ASSOCIATORS OF {{Win32_DiskPartition.DeviceID='{deviceId}'}} WHERE ResultClass=Win32_DiskDrive";
-                using (var searcher2 = new ManagementObjectSearcher(query2))
+                string driveQuery = $"ASSOCIATORS OF {{Win32_DiskPartition.DeviceID='{deviceId}'}} WHERE ResultClass=Win32_DiskDrive";
+                using (var driveSearcher = new ManagementObjectSearcher(driveQuery))
                 {
-                    foreach (ManagementObject moDrive in searcher2.Get())
+                    foreach (ManagementObject moDrive in driveSearcher.Get())
                     {
                         return moDrive;
                     }

@@ -8,7 +8,7 @@ namespace Dorvevia.G3.Services.Machine.Helpers;
 
 public class HardwareQueryHelper
 {
-    private PerformanceCounter _cPUPerformance;
+    private PerformanceCounter _cpuPerformance;
 
     public static ManagementObjectCollection QueryManagementObjectCollection(string query)
     {
@@ -105,8 +105,8 @@ public class HardwareQueryHelper
         {
             GetCpuPerformance();
             float value = 100;
-            if (_cPUPerformance != null)
-                value = _cPUPerformance.NextValue();
+            if (_cpuPerformance != null)
+                value = _cpuPerformance.NextValue();
             return value;
         }
         catch (InvalidOperationException ex)
@@ -120,21 +120,21 @@ public class HardwareQueryHelper
 
     public void StopGettingCpuUsage()
     {
-        if (_cPUPerformance != null)
+        if (_cpuPerformance != null)
         {
-            _cPUPerformance.Close();
-            _cPUPerformance = null;
+            _cpuPerformance.Close();
+            _cpuPerformance = null;
         }
     }
 
     private void GetCpuPerformance()
     {
-        if (_cPUPerformance == null)
+        if (_cpuPerformance == null)
         {
-            _cPUPerformance = new PerformanceCounter();
-            _cPUPerformance.CategoryName = "Processor";
-            _cPUPerformance.CounterName = "% Processor Time";
-            _cPUPerformance.InstanceName = "_Total";
+            _cpuPerformance = new PerformanceCounter();
+            _cpuPerformance.CategoryName = "Processor";
+            _cpuPerformance.CounterName = "% Processor Time";
+            _cpuPerformance.InstanceName = "_Total";
         }
     }
 }
