@@ -332,7 +332,7 @@ namespace Dorvevia.G3.Application.AppServices
             var cleanFileName = "";
             if (!string.IsNullOrEmpty(fileName))
             {
-                cleanFileName = (fileName).Replace('\\', '-').Replace('/', '-').Replace("..", "  ");
+                cleanFileName = fileName.Replace('\\', '-').Replace('/', '-').Replace("..", "  ");
                 cleanFileName += "_";
             }
             return cleanFileName;

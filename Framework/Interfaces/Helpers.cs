@@ -148,9 +148,7 @@ namespace Dorvevia.G3.Framework.Interfaces
             int nStartAddress,
             E_ENDIAN eEndian)
         {
-            byte uiOut = 0;
-            uiOut = bInBytes[nStartAddress];
-            return uiOut;
+            return bInBytes[nStartAddress];
         }
 
 
@@ -214,9 +212,7 @@ namespace Dorvevia.G3.Framework.Interfaces
             int nStartAddress,
             E_ENDIAN eEndian)
         {
-            sbyte iOut = 0;
-            iOut = (sbyte)bInBytes[nStartAddress];
-            return iOut;
+            return (sbyte)bInBytes[nStartAddress];
         }
 
         public static Int16 ConvertToInt16(byte[] bInBytes,

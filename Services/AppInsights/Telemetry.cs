@@ -35,7 +35,7 @@ namespace Dorvevia.G3.Services.AppInsights
           
             appInsightsClient.Context.Component.Version = Environment.GetEnvironmentVariable("G3VersionTelemetry");
             appInsightsClient.Context.Session.Id = Guid.NewGuid().ToString();
-            appInsightsClient.Context.User.Id = Environment.GetEnvironmentVariable("DealerNumber") + ":" + Environment.MachineName.ToString();
+            appInsightsClient.Context.User.Id = Environment.GetEnvironmentVariable("DealerNumber") + ":" + Environment.MachineName;
             appInsightsClient.Context.Device.OperatingSystem = Environment.OSVersion.ToString();
             return appInsightsClient;
         }
@@ -82,7 +82,7 @@ namespace Dorvevia.G3.Services.AppInsights
 
         public static void SetUser()
         {
-            _telemetry.Context.User.Id = Environment.GetEnvironmentVariable("DealerNumber") + ":" + Environment.MachineName.ToString();
+            _telemetry.Context.User.Id = Environment.GetEnvironmentVariable("DealerNumber") + ":" + Environment.MachineName;
         }
 
         /// Set custom timestamp and version name on default properties dictionary properties

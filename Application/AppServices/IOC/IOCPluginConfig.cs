@@ -20,7 +20,7 @@ namespace Dorvevia.G3.Application.AppServices.IOC
             var t = typeof(TService);
 
             if (_unloadList.Contains(t)) return;
-            _unloadList.Add(typeof(TService));
+            _unloadList.Add(t);
         }
 
         public void Unload()

@@ -21,13 +21,9 @@ namespace Dorvevia.G3.Framework.Interfaces.SCV2
                 throw new Exception("The module name must be six bytes!");
             }
 
-            byte eManufacturer = Name[0];
+            m_eManufacturer = (E_MANUFACTURER_ID)Name[0];
 
-            m_eManufacturer = (E_MANUFACTURER_ID)eManufacturer;
-
-            byte eFunctionalGroupCANH = Name[1];
-
-            m_eFunctionalGroupCANH = (E_MODULE_ADDRESSES_CAN_H)eFunctionalGroupCANH;
+            m_eFunctionalGroupCANH = (E_MODULE_ADDRESSES_CAN_H)Name[1];
 
             System.Buffer.BlockCopy(Name, 2,
                 m_ManufacturerHash, 0, 4);

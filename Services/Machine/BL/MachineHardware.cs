@@ -40,9 +40,8 @@ public class  MachineHardware
     private void GetProcessor()
     {
         var mos = HardwareQueryHelper.GetManagementCollectionByCollectionName("Win32_Processor");
-        foreach (var baseObj in mos)
+        foreach (var managementObject in mos)
         {
-            var managementObject = (ManagementObject)baseObj;
             if (managementObject["UniqueId"] != null) 
                 ProcessorGuid = managementObject["UniqueId"].ToString();
             if (managementObject["ProcessorId"] != null) 
@@ -113,9 +112,8 @@ public class  MachineHardware
     private void GetMotherboard()
     {
         var moc = HardwareQueryHelper.GetManagementCollectionByCollectionName("Win32_BaseBoard");
-        foreach (var baseObject in moc)
+        foreach (var managementObject in moc)
         {
-            var managementObject = (ManagementObject)baseObject;
             if (managementObject["Model"] != null) MotherboardModel = managementObject["Model"].ToString();
             if (managementObject["Manufacturer"] != null) MotherboardManuf = managementObject["Manufacturer"].ToString();
             if (managementObject["SerialNumber"] != null) MotherboardSerial = managementObject["SerialNumber"].ToString();

@@ -29,12 +29,10 @@ public class HardwareQueryHelper
 
     public static ManagementObjectCollection GetManagementCollectionByCollectionName(string collectionName)
     {
-        ManagementObjectCollection result = null;
-
         try
         {
             var mc = new ManagementClass(collectionName);
-            result = mc.GetInstances();
+            return mc.GetInstances();
         }
         catch (Exception ex)
         {
@@ -43,8 +41,6 @@ public class HardwareQueryHelper
                 "Unable to get MachineHardware info from the WMI subsystem.",
                 ex);
         }
-
-        return result;
     }
 
     public static List<string> GetWmiPropertyList(string wqlQuery, string propertyName)
@@ -76,11 +72,9 @@ public class HardwareQueryHelper
         try
         {
             var moSearcher = new ManagementObjectSearcher("SELECT MaxClockSpeed FROM Win32_Processor");
-            foreach (var baseObject in moSearcher.Get())
+            foreach (var managementObject in moSearcher.Get())
             {
-                var managementObject = (ManagementObject)baseObject;
-                var currentClockSpeed = 0;
-                int.TryParse(managementObject.Properties["MaxClockSpeed"].Value.ToString(), out currentClockSpeed);
+                int.TryParse(managementObject.Properties["MaxClockSpeed"].Value.ToString(), out var currentClockSpeed);
                 if (currentClockSpeed > maxClockSpeed)
                 {
                     maxClockSpeed = currentClockSpeed;
