@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Dorvevia.G3.Application.AppServices.Interfaces;
+using static Dorvevia.G3.Application.AppServices.PathRetrievalConstants;
 
 namespace Dorvevia.G3.Application.AppServices
 {
@@ -18,7 +19,7 @@ namespace Dorvevia.G3.Application.AppServices
         /// <summary>
         /// Path to the location of wheel profiles
         /// </summary>
-        public virtual string WheelProfileLocation => Path.Combine(ApplicationResourcesPath, "Wheel");
+        public virtual string WheelProfileLocation => Path.Combine(ApplicationResourcesPath, WHEEL_PROFILE_NAME);
 
         /// <summary>
         /// Gets the path to 'My Documents'
@@ -37,7 +38,7 @@ namespace Dorvevia.G3.Application.AppServices
         {
             get
             {
-                return _useReleasePaths ? Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) : Path.Combine(G3AppExePath, "ProgramData");
+                return _useReleasePaths ? Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) : Path.Combine(G3AppExePath, DEBUG_COMMON_APP_DATA_DIRECTORY_NAME);
             }
         }
 
@@ -48,7 +49,7 @@ namespace Dorvevia.G3.Application.AppServices
         {
             get
             {
-                return _useReleasePaths ? Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) : Path.Combine(G3AppExePath, "LocalAppData");
+                return _useReleasePaths ? Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) : Path.Combine(G3AppExePath, DEBUG_LOCAL_APP_DATA_DIRECTORY_NAME);
             }
         }
 
@@ -59,58 +60,58 @@ namespace Dorvevia.G3.Application.AppServices
         /// </summary>
         public virtual string UserTempPath => Path.GetTempPath();
 
-        public virtual string IISExpressPath => Path.Combine(NonG3ProgramFilesPath, "IIS Express");
+        public virtual string IISExpressPath => Path.Combine(NonG3ProgramFilesPath, IISEXPRESS_DIRECTORY_NAME);
 
-        public virtual string IISExpressExe => Path.Combine(IISExpressPath, "iisexpress.exe");
+        public virtual string IISExpressExe => Path.Combine(IISExpressPath, IISEXPRESS_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the g3.exe directory
         /// </summary>
         public virtual string G3AppExePath => AppDomain.CurrentDomain.BaseDirectory;
 
-        public virtual string DatabaseLocation => Path.Combine(G3CommonAppDataPath, @"g3global.sqlite");
+        public virtual string DatabaseLocation => Path.Combine(G3CommonAppDataPath, G3_DATABASE_FILE_NAME);
 
-        public virtual string SnapshotDatabaseLocation => Path.Combine(G3CommonAppDataPath, @"g3snapshots.sqlite");
+        public virtual string SnapshotDatabaseLocation => Path.Combine(G3CommonAppDataPath, G3_SNAPSHOT_DATABASE_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the Vsl Builder database
         /// </summary>
-        public virtual string VslBuilderDatabaseLocation => Path.Combine(SettingsPath, @"VslBuilder.db");
+        public virtual string VslBuilderDatabaseLocation => Path.Combine(SettingsPath, VSL_BUILDER_DATABASE_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the Universal Faults connection file
         /// </summary>
-        public virtual string UniversalFaultsConnectionFileLocation => Path.Combine(G3CommonAppDataPath, "Local.Faults.econfig");
+        public virtual string UniversalFaultsConnectionFileLocation => Path.Combine(G3CommonAppDataPath, UNIVERSAL_FAULTS_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the App Guardian log file
         /// </summary>
-        public virtual string AppGuardianPath => Path.Combine(G3LocalAppDataPath, "AppGuardian.log");
+        public virtual string AppGuardianPath => Path.Combine(G3LocalAppDataPath, APP_GUARDIAN_LOG_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the Application Insight file
         /// </summary>
-        public virtual string AppInsightsPath => Path.Combine(UserTempPath, "RuqsJXjA9iwM68xVhFq5w6tS0NtrPMiH.txt");
+        public virtual string AppInsightsPath => Path.Combine(UserTempPath, APP_INSIGHTS_LOG_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the "Columns.Settings" file that keeps track of what columns the user has chosen to be visible or hidden in the System Information area
         /// </summary>
-        public virtual string ColumnsSettingsFile => Path.Combine(G3LocalAppDataPath, "Columns.settings");
+        public virtual string ColumnsSettingsFile => Path.Combine(G3LocalAppDataPath, COLUMN_SETTINGS_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the Dorvevia Marine website shortcut
         /// </summary>
-        public virtual string G3WebsiteUrlFile => Path.Combine(ResourcesPath, "CDS G3 Website.url");
+        public virtual string G3WebsiteUrlFile => Path.Combine(ResourcesPath, G3_WEBSITE_URL_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the CDS G3 "Remote Support" shortcut
         /// </summary>
-        public virtual string RemoteSupportUrlFile => Path.Combine(ResourcesPath, "Remote Support.url");
+        public virtual string RemoteSupportUrlFile => Path.Combine(ResourcesPath, REMOTE_SUPPORT_URL_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the G3 Help File
         /// </summary>
-        public virtual string HelpFile => Path.Combine(ResourcesPath, "CDS G3 User Manual.pdf");
+        public virtual string HelpFile => Path.Combine(ResourcesPath, G3_HELP_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the Softboot Manifest File i.e. ApplicationResources\PKG\Softboot\SoftbootManifest.xml
@@ -120,8 +121,8 @@ namespace Dorvevia.G3.Application.AppServices
         {
             get
             {
-                var searchPath = Path.Combine(ReflashPackagePath, "Softboot");
-                return GetLeastSecureFileFrom(searchPath, "SoftbootManifest.xml", "SoftbootManifest.bin");
+                var searchPath = Path.Combine(ReflashPackagePath, SOFTBOOT_DIRECTORY_NAME);
+                return GetLeastSecureFileFrom(searchPath, SOFTBOOT_MANIFEST_FILE_UNENCRYPTED, SOFTBOOT_MANIFEST_FILE_ENCRYPTED);
             }
         }
 
@@ -138,10 +139,10 @@ namespace Dorvevia.G3.Application.AppServices
 
         private string FindLiveDataCategoryFile()
         {
-            var xmlPath = Path.Combine(ExtCategoryPath, "categories.xml");
+            var xmlPath = Path.Combine(ExtCategoryPath, CATEGORY_XML_FILE_NAME);
             if (!File.Exists(xmlPath))
             {
-                xmlPath = Path.Combine(ExtCategoryPath, "categories.cat");
+                xmlPath = Path.Combine(ExtCategoryPath, CATEGORY_CAT_FILE_NAME);
             }
             return xmlPath;
         }
@@ -149,7 +150,7 @@ namespace Dorvevia.G3.Application.AppServices
         /// <summary>
         /// Gets the path to the Machine DLL file
         /// </summary>
-        public virtual string MachineFingerPrintFile => Path.Combine(SettingsPath, @"Dorvevia.G3.Machine.dll");
+        public virtual string MachineFingerPrintFile => Path.Combine(SettingsPath, MACHINE_FINGERPRINT_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the Dorvevia.G3.License.dll
@@ -159,43 +160,43 @@ namespace Dorvevia.G3.Application.AppServices
         /// <summary>
         /// Gets the path to the Application settings "Dorvevia.ApplicationSettings.xml"
         /// </summary>
-        public virtual string ApplicationSettingsFile => Path.Combine(SettingsPath, "Dorvevia.ApplicationSettings.xml");
+        public virtual string ApplicationSettingsFile => Path.Combine(SettingsPath, APPLICATION_SETTINGS_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the session history stylesheet "FlashSession.xslt"
         /// </summary>
-        public virtual string ReflashSessionHistoryStylesheetFile => Path.Combine(ReportsPath, "FlashSession.xslt");
+        public virtual string ReflashSessionHistoryStylesheetFile => Path.Combine(ReportsPath, REFLASH_SESSION_HISTORY_STYLESHEET_FILE_NAME);
 
         /// <summary>
         /// Gets the path to the reflash event log stylesheet "FlashEvent.xslt"
         /// </summary>
-        public virtual string ReflashEventLogStylesheetFile => Path.Combine(ReportsPath, "FlashEvent.xslt");
+        public virtual string ReflashEventLogStylesheetFile => Path.Combine(ReportsPath, REFLASH_EVENT_LOG_STYLESHEET_FILE_NAME);
 
-        public virtual string ServerConfigurationFile => Path.Combine(G3CommonAppDataPath, "Dorvevia.G3.Dorvevia.dll");
+        public virtual string ServerConfigurationFile => Path.Combine(G3CommonAppDataPath, APP_SERVER_CONFIG_FILE_ENCRYPTED);
 
         /// <summary>
         /// Gets the path of the App Resource version file. This file holds
         /// the version number of the currently installed App Resources package on the user's machine.
         /// </summary>
-        public virtual string G3AppResourceVersionFile => Path.Combine(ApplicationResourcesPath, "AppResource.ver");
+        public virtual string G3AppResourceVersionFile => Path.Combine(ApplicationResourcesPath, APP_RESOURCES_VERSION_FILE_NAME);
 
-        public virtual string AppInsightsKeyFile => Path.Combine(ApplicationResourcesPath, "AppInsights.key");
+        public virtual string AppInsightsKeyFile => Path.Combine(ApplicationResourcesPath, APP_INSIGHTS_KEY_FILE_NAME);
 
         /// <summary>
         /// Gets the path of where the Literature Viewer binary is copied to and safely executed
         /// </summary>
-        public virtual string LiteratureViewerPath => Path.Combine(G3CommonAppDataPath, "Literature Viewer");
+        public virtual string LiteratureViewerPath => Path.Combine(G3CommonAppDataPath, LITERATUREVIEWER_DIRECTORY_NAME);
 
-        public virtual string G3TempAppResourceDownloadPath => Path.Combine(UpdatePath, "Temp", "G3AppResources");
+        public virtual string G3TempAppResourceDownloadPath => Path.Combine(UpdatePath, TEMP_DIRECTORY_NAME, TEMP_G3_APP_RESOURCE_DIRECTORY_NAME);
 
-        public virtual string LiteratureTempDownloadPath => Path.Combine(UserTempPath, @"Literature");
+        public virtual string LiteratureTempDownloadPath => Path.Combine(UserTempPath, TEMP_MANUALS_DIRECTORY_NAME);
 
-        public virtual string G3TempDownloadPath => Path.Combine(UserTempPath, @"G3Updates");
+        public virtual string G3TempDownloadPath => Path.Combine(UserTempPath, TEMP_G3_UPDATES_DIRECTORY_NAME);
 
         /// <summary>
         /// The path to the current ApplicationResources/Reports
         /// </summary>
-        public virtual string ReportsPath => Path.Combine(ApplicationResourcesPath, "Reports");
+        public virtual string ReportsPath => Path.Combine(ApplicationResourcesPath, REPORTS_DIRECTORY_NAME);
 
         /// <summary>
         /// The path where settings files are kept, i.e. the common application data path
@@ -204,19 +205,19 @@ namespace Dorvevia.G3.Application.AppServices
 
         #region RELATIVE
 
-        public virtual string ResourcesPath => Path.Combine(G3AppExePath, "Resources");
+        public virtual string ResourcesPath => Path.Combine(G3AppExePath, RESOURCES_DIRECTORY_NAME);
 
-        public virtual string ReflashPackagePath => Path.Combine(ApplicationResourcesPath, "PKG");
+        public virtual string ReflashPackagePath => Path.Combine(ApplicationResourcesPath, PACKAGE_DIRECTORY_NAME);
 
         #endregion RELATIVE
         #region SHARED
 
-        public virtual string VesselPersonalityMasterPath => Path.Combine(ReflashPackagePath, "VPM");
+        public virtual string VesselPersonalityMasterPath => Path.Combine(ReflashPackagePath, VESSEL_PERSONALITY_MASTER_DIRECTORY_NAME);
 
         /// <summary>
         /// Gets the path to the users Shared Documents folder/Dorvevia Marine/CDS G3/
         /// </summary>
-        public virtual string SharedG3DocumentPath => Path.Combine(SharedDocumentPath, "Dorvevia Marine\\CDS G3\\");
+        public virtual string SharedG3DocumentPath => Path.Combine(SharedDocumentPath, DORVEVIA_G3_PATH);
 
         /// <summary>
         /// Gets the path to users Local AppData directory/Dorvevia Marine/CDS G3/
@@ -225,7 +226,7 @@ namespace Dorvevia.G3.Application.AppServices
         {
             get
             {
-                return _useReleasePaths ? Path.Combine(LocalAppDataPath, "Dorvevia Marine\\CDS G3\\") : LocalAppDataPath;
+                return _useReleasePaths ? Path.Combine(LocalAppDataPath, DORVEVIA_G3_PATH) : LocalAppDataPath;
             }
         }
 
@@ -236,80 +237,80 @@ namespace Dorvevia.G3.Application.AppServices
         {
             get
             {
-                return _useReleasePaths ? Path.Combine(CommonAppDataPath, "Dorvevia Marine\\CDS G3\\") : CommonAppDataPath;
+                return _useReleasePaths ? Path.Combine(CommonAppDataPath, DORVEVIA_G3_PATH) : CommonAppDataPath;
             }
         }
 
         /// <summary>
         /// The path to the current ApplicationResources/PKG/IMG
         /// </summary>
-        public string ReflashImagePath => Path.Combine(ReflashPackagePath, "IMG");
+        public string ReflashImagePath => Path.Combine(ReflashPackagePath, IMAGE_DIRECTORY_NAME);
 
         /// <summary>
         /// The path to the current ApplicationResources/PKG/ESR
         /// </summary>
-        public string ReflashESRPath => Path.Combine(ReflashPackagePath, "ESR");
+        public string ReflashESRPath => Path.Combine(ReflashPackagePath, ESR_DIRECTORY_NAME);
 
         /// <summary>
         /// The path to the current ApplicationResources/PKG/Softboot
         /// </summary>
-        public string ReflashSoftbootPath => Path.Combine(ReflashPackagePath, "Softboot");
+        public string ReflashSoftbootPath => Path.Combine(ReflashPackagePath, SOFTBOOT_DIRECTORY_NAME);
 
-        public string ApplicationResourcesPath => Path.Combine(G3CommonAppDataPath, "ApplicationResources");
+        public string ApplicationResourcesPath => Path.Combine(G3CommonAppDataPath, APPLICATION_RESOURCE_DIRECTORY_NAME);
 
-        public virtual string EbomPath => Path.Combine(ApplicationResourcesPath, "EBM");
+        public virtual string EbomPath => Path.Combine(ApplicationResourcesPath, EBOM_DIRECTORY_NAME);
 
-        public string ExtPath => Path.Combine(EbomPath, "EXT");
+        public string ExtPath => Path.Combine(EbomPath, EXTENSION_DIRECTORY_NAME);
 
-        public string MvmPath => Path.Combine(ApplicationResourcesPath, "MVM");
+        public string MvmPath => Path.Combine(ApplicationResourcesPath, MVM_DIRECTORY_NAME);
 
         /// <summary>
         /// The path to the current Customer MVM folder...ApplicationResources/MVM/Custom
         /// </summary>
-        public string MvmCustomPath => Path.Combine(MvmPath, "Custom");
+        public string MvmCustomPath => Path.Combine(MvmPath, CUSTOM_DIRECTORY_NAME);
 
         /// <summary>
         /// Get the path to the current STV resource path
         /// </summary>
-        public string StvPath => Path.Combine(EbomPath, "STV");
+        public string StvPath => Path.Combine(EbomPath, STV_DIRECTORY_NAME);
 
         /// <summary>
         /// The path to the current Customer STV folder i.e. ApplicationResources\EBM\STV\Custom
         /// </summary>
-        public string StvCustomPath => Path.Combine(StvPath, "Custom");
+        public string StvCustomPath => Path.Combine(StvPath, CUSTOM_DIRECTORY_NAME);
 
         /// <summary>
         /// Gets the path to the users EBM generics folder i.e. ApplicationResources\EBM\Generics
         /// </summary>
-        public string GenericsPath => Path.Combine(EbomPath, "Generics");
+        public string GenericsPath => Path.Combine(EbomPath, GENERICS_DIRECTORY_NAME);
 
-        private string ExtCategoryPath => Path.Combine(ExtPath, "CAT");
+        private string ExtCategoryPath => Path.Combine(ExtPath, CATEGORY_DIRECTORY_NAME);
 
         /// <summary>
         /// {App Data Path}\CDS G3\Updates
         /// </summary>
-        public virtual string UpdatePath => Path.Combine(G3CommonAppDataPath, "Updates");
+        public virtual string UpdatePath => Path.Combine(G3CommonAppDataPath, UPDATE_DIRECTORY_NAME);
 
         /// <summary>
         /// {App Data Path}\CDS G3\Updates\ApplicationResources
         /// </summary>
-        public virtual string AppResourceUpdatePath => Path.Combine(UpdatePath, "ApplicationResources");
+        public virtual string AppResourceUpdatePath => Path.Combine(UpdatePath, APPLICATION_RESOURCE_DIRECTORY_NAME);
 
-        public virtual string DefaultVesselPersonalityPath => Path.Combine(SharedG3DocumentPath, "Vessel Personalities");
+        public virtual string DefaultVesselPersonalityPath => Path.Combine(SharedG3DocumentPath, VESSEL_PERSONALITIES_DIRECTORY_NAME);
 
-        private string DefaultReflashDocumentsPath => Path.Combine(SharedG3DocumentPath, "Reflash");
+        private string DefaultReflashDocumentsPath => Path.Combine(SharedG3DocumentPath, REFLASH_DIRECTORY_NAME);
 
-        public virtual string DefaultReflashEEPROMBackupPath => Path.Combine(DefaultReflashDocumentsPath, "EEPROM Backups");
+        public virtual string DefaultReflashEEPROMBackupPath => Path.Combine(DefaultReflashDocumentsPath, EEPROM_BACKUP_DIRECTORY_NAME);
 
-        public virtual string DefaultReflashSummariesPath => Path.Combine(DefaultReflashDocumentsPath, "Summaries");
+        public virtual string DefaultReflashSummariesPath => Path.Combine(DefaultReflashDocumentsPath, REFLASH_SUMMARIES_DIRECTORY_NAME);
 
-        public string DefaultDataRecordPath => Path.Combine(SharedG3DocumentPath, "Data Recording");
+        public string DefaultDataRecordPath => Path.Combine(SharedG3DocumentPath, DATA_RECORDINGS_DIRECTORY_NAME);
 
-        public string DefaultDataExportPath => Path.Combine(DefaultDataRecordPath, "Exports");
+        public string DefaultDataExportPath => Path.Combine(DefaultDataRecordPath, DATA_EXPORT_DIRECTORY_NAME);
 
-        public string DefaultScreenshotPath => Path.Combine(SharedG3DocumentPath, "ScreenShots");
+        public string DefaultScreenshotPath => Path.Combine(SharedG3DocumentPath, SCREENSHOT_DIRECTORY_NAME);
 
-        public string SpecialResourcesPath => Path.Combine(ApplicationResourcesPath, "Special");
+        public string SpecialResourcesPath => Path.Combine(ApplicationResourcesPath, SPECIAL);
 
         public virtual string GetPrintScreenFilename(string path, string extension, string personality)
         {
@@ -345,7 +346,7 @@ namespace Dorvevia.G3.Application.AppServices
 
         public virtual string CreateTemporaryFolderInPath(string destinationPath)
         {
-            var appTempPath = Path.Combine(destinationPath, "Temp");
+            var appTempPath = Path.Combine(destinationPath, TEMP_DIRECTORY_NAME);
 
             if (!Directory.Exists(appTempPath))
             {
