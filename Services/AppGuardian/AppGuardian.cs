@@ -88,9 +88,7 @@ namespace Dorvevia.G3.Services.AppGuardian
             _traceSource.Listeners.Add(textWriterTraceListener);
             _traceSource.Listeners.Add(new ConsoleTraceListener());
 
-            SourceSwitch mySwitch = new SourceSwitch("defaultSwitch", "All");
-
-            _traceSource.Switch = mySwitch;
+            _traceSource.Switch = new SourceSwitch("defaultSwitch", "All");
 
             return _traceSource;
         }

@@ -167,8 +167,8 @@ namespace Dorvevia.G3.Framework.Interfaces.SCV2
                         if (m_uiLastPosition > 1)
                         {
                             //String completed, convert it
-                            System.Text.ASCIIEncoding Encoder = new System.Text.ASCIIEncoding();
-                            this.m_strText = new string(Encoder.GetChars(m_bBytes, 0, (int)m_uiLastPosition - 1));
+                            ASCIIEncoding encoding = new ASCIIEncoding();
+                            this.m_strText = new string(encoding.GetChars(m_bBytes, 0, (int)m_uiLastPosition - 1));
                             m_bTextValid = true;
                             if (this.m_uiLastPosition == this.MessageSize - 7)
                             {

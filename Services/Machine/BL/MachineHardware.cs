@@ -141,8 +141,8 @@ public class  MachineHardware
                    + MotherboardModel + MotherboardManuf + MotherboardName + MotherboardSerial
                    + VideoCardName;
         var ascii = new ASCIIEncoding();
-        byte[] stream = ascii.GetBytes(text);
-        byte[] hashedBytes = md5.ComputeHash(stream);
+        byte[] textBytes = ascii.GetBytes(text);
+        byte[] hashedBytes = md5.ComputeHash(textBytes);
         FingerPrint = GetHexString(hashedBytes);
     }
 
