@@ -29,13 +29,15 @@ namespace Dorvevia.G3.Tests
             Telemetry.TrackException(new InvalidOperationException("port closed"));
             Telemetry.TrackException("no engine");
             Telemetry.TrackPageView("Dashboard");
+            Telemetry.TrackTrace("engine found");
 
             var lines = File.ReadAllLines(_file).Select(l => l.Split('|')).ToList();
-            Assert.Equal(new[] { "Event", "Exception", "Exception", "PageView" }, lines.Select(l => l[5]));
+            Assert.Equal(new[] { "Event", "Exception", "Exception", "PageView", "Trace" }, lines.Select(l => l[5]));
             Assert.Equal(new[] { "EBOM Selected", "V8-300" }, lines[0].Skip(6));
             Assert.Equal(new[] { "port closed", "port closed" }, lines[1].Skip(6).Take(2));
             Assert.Equal(new[] { "no engine", "no engine" }, lines[2].Skip(6));
             Assert.Equal(new[] { "Dashboard" }, lines[3].Skip(6));
+            Assert.Equal(new[] { "engine found" }, lines[4].Skip(6));
 
             Telemetry.TrackException("port | closed\r\n  at line 2");
             var record = File.ReadAllLines(_file).Last().Split('|').Skip(6).Select(Uri.UnescapeDataString);
@@ -49,6 +51,7 @@ namespace Dorvevia.G3.Tests
             Telemetry.TrackEvent("Started");
             Telemetry.TrackException("failed");
             Telemetry.TrackPageView("Dashboard");
+            Telemetry.TrackTrace("engine found");
 
             Assert.False(File.Exists(_file));
         }

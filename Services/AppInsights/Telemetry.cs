@@ -129,7 +129,7 @@ namespace Dorvevia.G3.Services.AppInsights
                 if (CheckForInternet())
                 {
                     SendSavedTrackData();
-                    _telemetry.TrackEvent(key, properties);
+                    _telemetry.TrackEvent(key, properties, metrics);
                     Flush();
                 }
                 else
@@ -220,7 +220,19 @@ namespace Dorvevia.G3.Services.AppInsights
 
         public static void TrackTrace(string message)
         {
-            _telemetry.TrackTrace(message, SeverityLevel.Information);
+            if (Enabled)
+            {
+                if (CheckForInternet())
+                {
+                    SendSavedTrackData();
+                    _telemetry.TrackTrace(message, SeverityLevel.Information);
+                    Flush();
+                }
+                else
+                {
+                    LogTelemetryToFile(message, "Trace", null);
+                }
+            }
         }
 
         public static void TrackPageView(string page)
@@ -326,6 +338,7 @@ namespace Dorvevia.G3.Services.AppInsights
                 string oldUser = _telemetry.Context.User.Id;
                 string oldSession = _telemetry.Context.Session.Id;
                 string oldVersionName = _telemetry.Context.Component.Version;
+                bool fileRead = false;
             
                 // Open the file to read from.
                 try
@@ -431,6 +444,9 @@ namespace Dorvevia.G3.Services.AppInsights
                                     case "PageView":
                                         _telemetry.TrackPageView(Message);
                                         break;
+                                    case "Trace":
+                                        _telemetry.TrackTrace(Message, SeverityLevel.Information);
+                                        break;
                                 }
                             }
                             catch
@@ -440,15 +456,17 @@ namespace Dorvevia.G3.Services.AppInsights
                         }
                         sr.Close();
                     }
+                    fileRead = true;
                 }
                 catch
                 {
                     Console.WriteLine("The file could not be read");
                 }
             
-                // Delete the file.
+                // Delete the file once it has been read and sent.
                 try {
-                    System.IO.File.Delete(_filePath);
+                    if (fileRead)
+                        System.IO.File.Delete(_filePath);
                 } 
                 catch
                 {
