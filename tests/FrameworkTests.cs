@@ -101,6 +101,10 @@ namespace Dorvevia.G3.Tests
             Assert.Equal(message, encoded);
             multiplied.GetData(encoded, 3);
             Assert.Equal(message, encoded);
+
+            var tenths = new byte[] { 0, 0, 0, 0, 0, 0x00, 0x03, 0 };
+            new ParameterResponse { ParameterType = ParameterResponse.E_PARAMETER_TYPE.E_UINT16, Exponent = -1, Data = tenths }.GetData(encoded, 3);
+            Assert.Equal(tenths, encoded);
         }
 
         [Fact]
@@ -128,6 +132,8 @@ namespace Dorvevia.G3.Tests
             var copy = text.Copy();
             Assert.NotSame(text, copy);
             Assert.Equal((text.Text, text.TextValid, text.MessageSize, text.Status, text.StatusMessage, text.AllBytesRecieved), (copy.Text, copy.TextValid, copy.MessageSize, copy.Status, copy.StatusMessage, copy.AllBytesRecieved));
+            text.Reset();
+            Assert.Equal((false, false), (text.TextValid, text.AllBytesRecieved));
         }
 
         [Fact]

@@ -202,6 +202,7 @@ namespace Dorvevia.G3.Framework.Interfaces.SCV2
                 dValue = (dValue / m_uiGain) - m_nOffset;
             else
                 dValue = (dValue * m_uiGain) - m_nOffset;
+            dValue = Math.Round(dValue);
 
             switch(m_eParameterType)
             {

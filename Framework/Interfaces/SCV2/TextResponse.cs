@@ -29,6 +29,7 @@ namespace Dorvevia.G3.Framework.Interfaces.SCV2
             m_uiLastPosition = 0;
             LastPageProcessed = 0;
             m_bTextValid = false;
+            _allBytesReceived = false;
         }
 
         public TextResponse Copy()
